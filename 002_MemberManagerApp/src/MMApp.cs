@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using MemberManagerLib;
 using MemberLib;
 
@@ -76,6 +77,15 @@ namespace MemberManagerApp
         void SearchMember()
         {
             Console.WriteLine("*** F3: 회원 데이터 검색");
+            Console.Write("검색할 회원 이름:");
+            string name = Console.ReadLine();
+            List<Member> found = mm.SearchMember(member => member.Name == name);
+            if (found.Count == 0) {
+                Console.WriteLine("회원 데이터 검색 실패!!!");
+                Console.WriteLine("존재하는 회원 이름인지 확인해 보세요.");
+            } else {
+                found.ForEach(VerifyView);
+            }
         }
 
         void RemoveMember()
