@@ -4,8 +4,7 @@ namespace MemberManagerApp
     {
         static void Main(string[] args) {
             // Run returns only after Escape is pressed at the menu.
-            MMApp mmApp = MMApp.Singleton;
-            mmApp.Run();
+            MMApp.Singleton.Run();
         }
     }
 }
