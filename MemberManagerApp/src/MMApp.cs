@@ -56,12 +56,12 @@ namespace MemberManagerApp
             // Only F1 selects the detailed view; any other key, including Escape, falls back to
             // the short form.
             if (Console.ReadKey(true).Key == ConsoleKey.F1)
-                mm.DoItAll(VerifyView);
+                mm.DoItAll(DetailView);
             else
                 mm.DoItAll(SimplyView);
         }
 
-        static void VerifyView(Member member)
+        static void DetailView(Member member)
         {
             Console.WriteLine("아이디:{0}", member.ID);
             Console.WriteLine("*  이름:{0}", member.Name);
@@ -84,7 +84,7 @@ namespace MemberManagerApp
                 Console.WriteLine("회원 데이터 검색 실패!!!");
                 Console.WriteLine("존재하는 회원 이름인지 확인해 보세요.");
             } else {
-                found.ForEach(VerifyView);
+                found.ForEach(DetailView);
             }
         }
 
